@@ -1,0 +1,9 @@
+/// <summary>
+/// Plain class with no members; its constructor does nothing.
+/// </summary>
+class gameScene
+{
+	public gameScene()
+	{
+	}
+}
