@@ -30,8 +30,9 @@ var pulled = new GameObject("pulled");
 var pulledBody = pulled.AddComponent<Rigidbody2D>();
 pulled.AddComponent<Pullme>();
 var beam = new GameObject("beam");
+var beamSprite = beam.AddComponent<SpriteRenderer>();
+beamSprite.enabled = false;
 beam.AddComponent<TvBeam>();
-beam.SetActive(false);
 var quitter = new GameObject("quitter");
 quitter.AddComponent<Quitme>();
 var tvside = new GameObject("tvside").AddComponent<Collider>();
@@ -50,7 +51,7 @@ for (int frame = 1; !quit; frame++)
         climber.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = new GameObject("grapple") });
     if (frame == 4)
         pulled.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = new GameObject("kid") });
-    if (frame == 5)
+    if (frame == 5 || frame == 9)
         beam.SendMessage("OnTriggerEnter", tvside);
     if (frame == 8)
         beam.SendMessage("OnTriggerExit", tvside);
@@ -60,5 +61,5 @@ for (int frame = 1; !quit; frame++)
     foreach (var gameObject in scene)
         gameObject.SendMessage("Update");
     var tiles = string.Join(" ", scrolling.sprites.Select(s => (Vector2)s.transform.position));
-    Console.WriteLine($"frame {frame}: tiles {tiles}, climber {climberBody.velocity}, pulled {pulledBody.velocity}, beam {(beam.activeSelf ? "shown" : "hidden")}");
+    Console.WriteLine($"frame {frame}: tiles {tiles}, climber {climberBody.velocity}, pulled {pulledBody.velocity}, beam {(beamSprite.enabled ? "shown" : "hidden")}");
 }

@@ -10,7 +10,7 @@ public class TvBeam : MonoBehaviour
     {
         if(other.gameObject.name == "tvside"){
             Debug.Log("Woah");
-            (gameObject).SetActive(true);
+            GetComponent<Renderer>().enabled = true;
         }
     }
 
@@ -19,7 +19,7 @@ public class TvBeam : MonoBehaviour
         if(other.gameObject.name == "tvside")
         {
             Debug.Log("wow");
-            (gameObject).SetActive(false);
+            GetComponent<Renderer>().enabled = false;
         }
     }
 }

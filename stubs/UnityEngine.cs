@@ -60,9 +60,12 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 
-        // Calls the method of that name, private or not, on each component that has one.
+        // Calls the method of that name, private or not, on each component that has one; as in the
+        // engine, an inactive object gets no messages.
         public void SendMessage(string methodName, object value = null)
         {
+            if (!activeSelf)
+                return;
             foreach (Component component in components)
             {
                 MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -103,7 +106,12 @@ namespace UnityEngine
         public GameObject gameObject;
     }
 
-    public class SpriteRenderer : Component
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+    }
+
+    public class SpriteRenderer : Renderer
     {
         public Bounds bounds;
     }

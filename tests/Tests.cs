@@ -31,17 +31,20 @@ public class Tests
     public void TvBeamShowsWhileTvsideIsInside()
     {
         var beam = new GameObject("beam");
+        var sprite = beam.AddComponent<SpriteRenderer>();
         beam.AddComponent<TvBeam>();
-        beam.SetActive(false);
+        bool Shown() => beam.activeSelf && sprite.enabled;
         var tvside = new GameObject("tvside").AddComponent<Collider>();
         var wall = new GameObject("wall").AddComponent<Collider>();
-        beam.SendMessage("OnTriggerEnter", wall);
-        Assert.False(beam.activeSelf);
         beam.SendMessage("OnTriggerEnter", tvside);
         beam.SendMessage("OnTriggerExit", wall);
-        Assert.True(beam.activeSelf);
+        Assert.True(Shown());
         beam.SendMessage("OnTriggerExit", tvside);
-        Assert.False(beam.activeSelf);
+        beam.SendMessage("OnTriggerEnter", wall);
+        Assert.False(Shown());
+        // Hidden, it must still hear tvside come back.
+        beam.SendMessage("OnTriggerEnter", tvside);
+        Assert.True(Shown());
     }
 
     [Fact]
