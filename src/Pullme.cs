@@ -15,7 +15,7 @@ public class Pullme : MonoBehaviour
     void OnCollisionEnter2D(Collision2D other) {
         // Only a collider named exactly kid triggers the fling.
         if(other.gameObject.name =="kid"){
-            GetComponent<Rigidbody2D>().velocity = new Vector3(-40f,0f,40f);
+            GetComponent<Rigidbody2D>().velocity = new Vector3(-40f,40f,0f);
         }
     }
 }

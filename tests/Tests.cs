@@ -25,7 +25,7 @@ public class Tests
 
     [Fact]
     public void PullmeFlingsOnKidOnly() =>
-        Assert.Equal(new[] { new Vector2(3f, 4f), new Vector2(3f, 4f), new Vector2(-40f, 0f) }, Launch<Pullme>("kid"));
+        Assert.Equal(new[] { new Vector2(3f, 4f), new Vector2(3f, 4f), new Vector2(-40f, 40f) }, Launch<Pullme>("kid"));
 
     [Fact]
     public void TvBeamShowsWhileTvsideIsInside()
