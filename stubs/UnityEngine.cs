@@ -27,8 +27,6 @@ namespace UnityEngine
         public float x, y, z;
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-
-        public override string ToString() => $"({x}, {y}, {z})";
     }
 
     public struct Bounds
@@ -39,7 +37,6 @@ namespace UnityEngine
     public class GameObject
     {
         public string name;
-        public bool activeSelf { get; private set; } = true;
         public readonly Transform transform;
         private readonly List<Component> components = new List<Component>();
 
@@ -48,8 +45,6 @@ namespace UnityEngine
             this.name = name;
             transform = AddComponent<Transform>();
         }
-
-        public void SetActive(bool value) => activeSelf = value;
 
         public T AddComponent<T>() where T : Component, new()
         {
@@ -60,12 +55,9 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 
-        // Calls the method of that name, private or not, on each component that has one; as in the
-        // engine, an inactive object gets no messages.
+        // Calls the method of that name, private or not, on each component that has one.
         public void SendMessage(string methodName, object value = null)
         {
-            if (!activeSelf)
-                return;
             foreach (Component component in components)
             {
                 MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

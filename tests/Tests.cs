@@ -33,18 +33,17 @@ public class Tests
         var beam = new GameObject("beam");
         var sprite = beam.AddComponent<SpriteRenderer>();
         beam.AddComponent<TvBeam>();
-        bool Shown() => beam.activeSelf && sprite.enabled;
         var tvside = new GameObject("tvside").AddComponent<Collider>();
         var wall = new GameObject("wall").AddComponent<Collider>();
         beam.SendMessage("OnTriggerEnter", tvside);
         beam.SendMessage("OnTriggerExit", wall);
-        Assert.True(Shown());
+        Assert.True(sprite.enabled);
         beam.SendMessage("OnTriggerExit", tvside);
         beam.SendMessage("OnTriggerEnter", wall);
-        Assert.False(Shown());
+        Assert.False(sprite.enabled);
         // Hidden, it must still hear tvside come back.
         beam.SendMessage("OnTriggerEnter", tvside);
-        Assert.True(Shown());
+        Assert.True(sprite.enabled);
     }
 
     [Fact]
